@@ -43,9 +43,8 @@ public class GlobalGameObject : MonoBehaviour {
 		}
 	}
     /// <summary>
-    /// First-run defaults are written only when key "123" is missing. Nothing shown here ever sets
-    /// "123", so unless other code writes it, these defaults are written again on every launch and
-    /// overwrite saved coins and unlocks.
+    /// First-run defaults are written only when key "123" is missing, and writing them sets "123",
+    /// so later launches keep saved coins and unlocks.
     /// </summary>
     void Start()
     {
@@ -74,6 +73,7 @@ public class GlobalGameObject : MonoBehaviour {
             PlayerPrefs.SetInt("car1unlocked", 1);
             PlayerPrefs.SetInt("car2unlocked", 0);
             PlayerPrefs.SetInt("car3unlocked",  0);
+            PlayerPrefs.SetInt("123", 1);
         }
 
         // Leadbolt and Unity Ads are started here. Their readiness checks in the show methods
@@ -235,6 +235,10 @@ public class GlobalGameObject : MonoBehaviour {
 
     public void showAdmobInterstitial()
     {
+        if (interstitial.IsLoaded())
+        {
+            interstitial.Show();
+        }
     }
 
     // admob ends

@@ -93,8 +93,7 @@ namespace ChartboostSDK
 
         public static void showInterstitial(CBLocation location)
         {
-            if (hasInterstitial(location) && shouldDisplayInterstitial?.Invoke(location) != false
-                && AdStandIn.Show("Chartboost interstitial " + location)) didDisplayInterstitial?.Invoke(location);
+            show("Chartboost interstitial " + location, location, shouldDisplayInterstitial, didDisplayInterstitial);
         }
 
         public static void cacheRewardedVideo(CBLocation location)
@@ -107,8 +106,16 @@ namespace ChartboostSDK
 
         public static void showRewardedVideo(CBLocation location)
         {
-            if (hasRewardedVideo(location) && shouldDisplayRewardedVideo?.Invoke(location) != false
-                && AdStandIn.Show("Chartboost rewarded video " + location)) didDisplayRewardedVideo?.Invoke(location);
+            show("Chartboost rewarded video " + location, location, shouldDisplayRewardedVideo, didDisplayRewardedVideo);
+        }
+
+        // a cached ad is shown when the game's shouldDisplay handler lets it
+        static void show(string placement, CBLocation location, Func<CBLocation, bool> shouldDisplay, Action<CBLocation> didDisplay)
+        {
+            if (AdStandIn.filled.Contains(placement) && shouldDisplay?.Invoke(location) != false && AdStandIn.Show(placement))
+            {
+                didDisplay?.Invoke(location);
+            }
         }
     }
 }
